@@ -139,8 +139,7 @@ namespace UpdateUtil.Controls
 
 			if (!this.Enabled)
 				e.Graphics.DrawImage(m_bmpDisabled, 0,0, this.Width, this.Height);
-
-			if (m_bPushed)
+			else if (m_bPushed)
 				e.Graphics.DrawImage(m_bmpPushed, 0,0, this.Width, this.Height);
 			else if (m_bHover)
 				e.Graphics.DrawImage(m_bmpHover, 0,0, this.Width, this.Height);

@@ -1,0 +1,7 @@
+namespace UpdateUtil.Services
+{
+    public enum ServiceType
+    {
+        None
+    }
+}
