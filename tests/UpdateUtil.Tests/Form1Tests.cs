@@ -6,6 +6,9 @@ using MelsaRo;
 using UpdateUtil;
 using Xunit;
 
+// Mono's Windows Forms is not thread-safe: the test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class Form1Tests
 {
     [Fact]
