@@ -120,7 +120,7 @@ namespace UpdateUtil.Controls
 				CreateParams cp = base.CreateParams;
 				// Clears only this one style bit from the base window style and leaves every other
 				// bit as it is.
-				cp.Style = (int)((uint)cp.Style & ~0x02000000);
+				cp.Style = cp.Style & ~0x02000000;
 				return cp;
 			}
 		}

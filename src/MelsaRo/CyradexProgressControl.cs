@@ -46,9 +46,9 @@ namespace MelsaRo
             {
                 // Values outside 0 to 100 are clamped, e.g. 120 becomes 100.
                 if (value < 0.0)
-                    value = (float)0.0;
+                    value = 0.0f;
                 if (value > 100.0)
-                    value = (float)100.0;
+                    value = 100.0f;
 
                 percent = value;
                 this.Invalidate();
